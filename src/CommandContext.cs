@@ -70,7 +70,7 @@ namespace Elnerex.UsageLog.Client
                 _contextMenu = null;
 
             if( !string.IsNullOrEmpty(TaskPaneTabId) )
-                _taskPaneTab = new TaskPaneTab(TaskPaneTabId, PreviousTaskPaneTabId);
+                _taskPaneTab = new TaskPaneTab(PreviousTaskPaneTabId, TaskPaneTabId);
             else
                 _taskPaneTab = null;
         }

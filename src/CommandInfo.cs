@@ -43,6 +43,21 @@ namespace Elnerex.UsageLog.Client
         }
 
         /// <summary>
+        /// Gets or sets the Command ID
+        /// </summary>
+        public string ID
+        {
+            get
+            {
+                return _id;
+            }
+            set
+            {
+                _id = value;
+            }
+        }
+
+        /// <summary>
         /// Gets or sets the Command Name
         /// </summary>
         public string Name

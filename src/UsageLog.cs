@@ -108,7 +108,7 @@ namespace Elnerex.UsageLog.Client
             bool keyBoardUsed, string language)
         {
             CommandContext context = new CommandContext(contextUI, previousRibbonTabId, 
-                RibbonTabID, RibbonTabURI, TaskPaneId, PreviousTaskPaneId, 
+                RibbonTabURI, RibbonTabID, TaskPaneId, PreviousTaskPaneId, 
                 contextMenu);
 
             CommandInfo cmdInfo = new CommandInfo(commandID, commandName, sourceID,

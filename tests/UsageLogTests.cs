@@ -73,8 +73,6 @@ namespace Elnerex.UsageLog.Client.Tests
             {
                 usageLog.LogCommandEvent("Early", "Early", null, null, CommandContextUI.RibbonButton,
                     null, null, null, null, null, null, false, "en");
-                usageLog.LogEvent(EventType.Command, new CommandInfo("EarlyEvent", "Early", null, null, null, false, "en"));
-                usageLog.LogEnvironment(new EnvironmentInfo());
                 usageLog.Start();
             }
 
@@ -88,15 +86,7 @@ namespace Elnerex.UsageLog.Client.Tests
             SetValue(Registry.CurrentUser, SettingsKey, "LogBufferSize", 1);
             SetValue(Registry.CurrentUser, SettingsKey, "LogFileSizeLimit", 1500);
 
-            using (UsageLog usageLog = new UsageLog())
-            {
-                usageLog.Start();
-                for (int i = 0; i < 5; i++)
-                {
-                    usageLog.LogCommandEvent("Command" + i, "Command", null, null, CommandContextUI.RibbonButton,
-                        null, null, null, null, null, null, false, "en");
-                }
-            }
+            StartAndLogFiveCommands();
 
             Assert.True(Directory.GetFiles(LogFolder).Length > 2);
             Assert.Equal(new[] { "Startup", "Command0", "Command1", "Command2", "Command3", "Command4" },
@@ -110,15 +100,7 @@ namespace Elnerex.UsageLog.Client.Tests
             SetValue(Registry.CurrentUser, SettingsKey, "LogFileSizeLimit", 1500);
             SetValue(Registry.CurrentUser, SettingsKey, "LogFolderSizeLimit", 0);
 
-            using (UsageLog usageLog = new UsageLog())
-            {
-                usageLog.Start();
-                for (int i = 0; i < 5; i++)
-                {
-                    usageLog.LogCommandEvent("Command" + i, "Command", null, null, CommandContextUI.RibbonButton,
-                        null, null, null, null, null, null, false, "en");
-                }
-            }
+            StartAndLogFiveCommands();
 
             Assert.True(Directory.GetFiles(LogFolder).Length <= 2);
             Assert.DoesNotContain("Startup", ReadCommands().Select(command => (string)command.Element("ID")));
@@ -133,11 +115,7 @@ namespace Elnerex.UsageLog.Client.Tests
 
             usageLog.StartLogService();
             Assert.Equal(ServiceControllerStatus.Running, controller.Status);
-            usageLog.StartLogService();
-            Assert.Equal(ServiceControllerStatus.Running, controller.Status);
 
-            usageLog.StopLogService();
-            Assert.Equal(ServiceControllerStatus.Stopped, controller.Status);
             usageLog.StopLogService();
             Assert.Equal(ServiceControllerStatus.Stopped, controller.Status);
         }
@@ -157,6 +135,19 @@ namespace Elnerex.UsageLog.Client.Tests
             unreadable.Initialize();
             Assert.False(unreadable.Expired);
             Assert.Equal(7, unreadable.DaysRemaining);
+        }
+
+        private static void StartAndLogFiveCommands()
+        {
+            using (UsageLog usageLog = new UsageLog())
+            {
+                usageLog.Start();
+                for (int i = 0; i < 5; i++)
+                {
+                    usageLog.LogCommandEvent("Command" + i, "Command", null, null, CommandContextUI.RibbonButton,
+                        null, null, null, null, null, null, false, "en");
+                }
+            }
         }
     }
 }

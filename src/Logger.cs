@@ -82,10 +82,10 @@ namespace Elnerex.UsageLog.Client
 
                     // Remove beginning and ending tags.
                     entries = entries.Remove(0,
-                        entries.IndexOf("<LogEntry>") - XmlIndentation.Length);
+                        entries.IndexOf(LogXmlTag.LogEntryBeginTag) - XmlIndentation.Length);
 
                     entries = entries.Remove(
-                        entries.LastIndexOf("</LogEntry>") + "</LogEntry>".Length);
+                        entries.LastIndexOf(LogXmlTag.LogEntryEndTag) + LogXmlTag.LogEntryEndTag.Length);
 
                     _entriesSize = 0;
                     _logFileSize += entries.Length;
@@ -143,7 +143,7 @@ namespace Elnerex.UsageLog.Client
 
                 // Remove beginning and ending tags.
                 entries = entries.Remove(0,
-                    entries.IndexOf("<LogEntry>") - XmlIndentation.Length);
+                    entries.IndexOf(LogXmlTag.LogEntryBeginTag) - XmlIndentation.Length);
 
                 _entriesSize += entries.Length;
             }

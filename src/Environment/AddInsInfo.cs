@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 
 namespace Elnerex.UsageLog.Client.Environment
 {
-	#region interface IAddInInfo
+	#region interface IAddInsInfo
 
 	/// <summary>
 	/// COM Visible interface for AddInInfo
@@ -28,7 +28,7 @@ namespace Elnerex.UsageLog.Client.Environment
     {
         private string[] _addIns;
 
-        public AddInsInfo(): this((string[])null)
+        public AddInsInfo(): this(null)
         {
         }
 

@@ -21,9 +21,9 @@ namespace Elnerex.UsageLog.Client.Environment
         /// <summary>
         /// Class to hold the Automatic SignIn Info
         /// </summary>
-        public AutomaticSignInInfo(bool automamaticSignIn)
+        public AutomaticSignInInfo(bool automaticSignIn)
         {
-            _automaticSignIn = automamaticSignIn;
+            _automaticSignIn = automaticSignIn;
         }
 
         /// <summary>
